@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ccsetup.persistence;
 using ccsetup.persistence.ini;
 using ccsetup.domain.constants;
+using BooleanMode = Galvavel.Ini.BooleanMode;
 
 namespace ccsetup.domain
 {
@@ -39,9 +40,17 @@ namespace ccsetup.domain
             ddraw_ini = null;
 
             // When conquer.ini is missing, a default is written first so the IniFile below opens
-            // an existing file.
-            if (!File.Exists(gamePath + ProgramConstants.GAME_SETTINGS))
-                GameFileManagement.WriteSettingsIni();
+            // an existing file. A conquer.ini that can't be written sets writeError.
+            try
+            {
+                if (!File.Exists(gamePath + ProgramConstants.GAME_SETTINGS))
+                    GameFileManagement.WriteSettingsIni();
+                File.Open(gamePath + ProgramConstants.GAME_SETTINGS, FileMode.Open, FileAccess.ReadWrite).Close();
+            }
+            catch (Exception)
+            {
+                writeError = true;
+            }
 
             conquer_ini = new IniFile(gamePath + ProgramConstants.GAME_SETTINGS);
 
@@ -89,7 +98,7 @@ namespace ccsetup.domain
                    Properties.Resources.CnC_DDraw_ini, false);
             }
             // The wrapper's booleans are spelled true/false.
-            ddraw_ini.booleanMode = BooleanMode.TRUEFALSE;
+            ddraw_ini.booleanMode = BooleanMode.TRUE_FALSE;
 
             if (writeSettings)
             {
@@ -124,9 +133,9 @@ namespace ccsetup.domain
             conquer_ini.setBoolValue("Video", "StretchAttract", ddrawEnabled && videoResize);
             // These two are written as 1/0, not in the file's usual boolean spelling.
             conquer_ini.setBoolValue("Options", "HardwareFills", hardwareFills, 
-                BooleanMode.ONEZERO, false);
+                BooleanMode.ONE_ZERO, false);
             conquer_ini.setBoolValue("Options", "VideoBackBuffer", videoBackBuffer, 
-                BooleanMode.ONEZERO, false);
+                BooleanMode.ONE_ZERO, false);
 
             // saveSettings uses this flag to decide whether the wrapper dll is installed or
             // removed.
@@ -168,7 +177,7 @@ namespace ccsetup.domain
                        "Shaders" + Path.DirectorySeparatorChar + scalingFilter + ".glsl");
                 }
 
-                ddraw_ini.setBoolValue("ddraw", "vhack", videoResize, BooleanMode.TRUEFALSE, force: true);
+                ddraw_ini.setBoolValue("ddraw", "vhack", videoResize, BooleanMode.TRUE_FALSE, force: true);
                 ddraw_ini.setBoolValue("ddraw", "adjmouse", mouseScaling);
                 // Limiting gives 120, no limit gives 0. getMaxfps returns the stored number
                 // unchanged.

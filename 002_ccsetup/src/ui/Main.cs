@@ -295,23 +295,19 @@ namespace ccsetup.ui
 
 			// init nocd area
 			String nocdfolder = this.domainController.getNoCDFolder();
-			// is it game folder?
-			if (nocdfolder.Equals("."))
+			// is it language path?
+			if (this.domainController.getLangPath())
 			{
-				// is it language path?
-				if (this.domainController.getLangPath())
-				{
-					this.rdbNoCDLanguage.Checked = true;
-				}
-				else if (nocdfolder.Equals(@"."))
-				{
-					this.rdbNoCDGamefolder.Checked = true;
-				}
-				else//custom path 
-				{
-					this.txtNoCDCustomFolder.Text = nocdfolder;
-					this.rdbNoCDCustom.Checked = true;
-				}
+				this.rdbNoCDLanguage.Checked = true;
+			}
+			else if (nocdfolder.Equals(@"."))
+			{
+				this.rdbNoCDGamefolder.Checked = true;
+			}
+			else//custom path 
+			{
+				this.txtNoCDCustomFolder.Text = nocdfolder;
+				this.rdbNoCDCustom.Checked = true;
 			}
 
 			refreshMods();
