@@ -44,13 +44,13 @@ static class Host
         if (Environment.GetCommandLineArgs().Contains(Flag))
             return false;
 
+        if (Directory.Exists(Folder + "conquer.ini"))
+            Directory.Delete(Folder + "conquer.ini");
         foreach (string name in new[] { "conquer.ini", "ddraw.ini", "ddraw.dll", "cncnet.exe" }
             .Concat(Directory.GetFiles(Folder, "*.mix")).Concat(Directory.GetFiles(Folder, "*.lan")))
         {
             File.Delete(Path.Combine(Folder, name));
         }
-        if (Directory.Exists(Folder + "conquer.ini"))
-            Directory.Delete(Folder + "conquer.ini");
 
         ProcessStartInfo info = new ProcessStartInfo("mono",
             string.Format("\"{0}Tests.exe\" {1} {2} {3}", Folder, Flag, test.GetType().FullName, method))
@@ -65,5 +65,68 @@ static class Host
             Assert.True(process.ExitCode == 0, error);
         }
         return true;
+    }
+
+    public static T Find<T>(Control form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true).Single();
+    }
+
+    /// <summary>
+    /// Raises an event of the control as the user's action does, e.g. "OnClick".
+    /// </summary>
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic,
+            null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+    }
+
+    /// <summary>
+    /// Waits for the process that runs the exe to start, and ends it.
+    /// </summary>
+    public static string EndProcess(string exe)
+    {
+        for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+        {
+            foreach (string process in Directory.GetDirectories("/proc"))
+            {
+                int id;
+                string commandLine = File.Exists(process + "/cmdline") ? File.ReadAllText(process + "/cmdline") : "";
+                if (int.TryParse(Path.GetFileName(process), out id) && commandLine.Contains(exe))
+                {
+                    Process.GetProcessById(id).Kill();
+                    return commandLine.Replace('\0', ' ');
+                }
+            }
+        }
+        Assert.Fail(exe + " did not start");
+        return null;
+    }
+
+    /// <summary>
+    /// Runs the action, closing each dialog that it opens; gives their number.
+    /// </summary>
+    public static int CloseDialogs(Action action)
+    {
+        int dialogs = 0;
+        using (Timer timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    dialog.Close();
+                    dialogs++;
+                }
+            };
+            timer.Start();
+            action();
+        }
+        return dialogs;
+    }
+
+    public static string Read(string file)
+    {
+        return File.ReadAllText(Folder + file).Replace("\r", "");
     }
 }
