@@ -259,6 +259,45 @@ public class CCConfigFullTests
     }
 
     [Fact]
+    public void VideoSettingsKeepTheOriginalAspectAndRefuseASmallCustomSize()
+    {
+        if (Host.InRunner(this)) return;
+        this.Start();
+        this.Get<CheckBox>("chkUseCnCDDraw").Checked = true;
+        this.Get<RadioButton>("rdb800x600").Checked = true;
+        this.Get<CheckBox>("chkOriginalAspect").Checked = true;
+        this.Get<RadioButton>("rdbDuplicate").Checked = true;
+        this.Apply();
+        Assert.Equal(500, ConquerIni().GetIntValue("Video", "Height", 0));
+        Assert.Equal("d", ConquerIni().GetStringValue("Video", "VerticalVideoStretch", null));
+        Assert.Equal(600, new IniFile(Host.Folder + "ddraw.ini").GetIntValue("cnc95", "height", 0));
+
+        this.Start();
+        Assert.True(this.Get<RadioButton>("rdb800x600").Checked);
+        Assert.True(this.Get<CheckBox>("chkOriginalAspect").Checked);
+        Assert.True(this.Get<RadioButton>("rdbDuplicate").Checked);
+
+        string saved = Host.Read("conquer.ini");
+        this.Get<RadioButton>("rdbCustom").Checked = true;
+        this.Get<TextBox>("txtHeight").Text = "399";
+        Assert.Equal(1, Host.CloseDialogs(this.Apply));
+        Assert.Equal(saved, Host.Read("conquer.ini"));
+    }
+
+    [Fact]
+    public void StoredValuesOutOfBoundsReadAsTheirDefaults()
+    {
+        if (Host.InRunner(this)) return;
+        File.WriteAllText(Host.Folder + "conquer.ini",
+            "[Language]\nLanguage=english\n[Options]\nDestNet=1.2.3.256\n[Multiplayer]\nSkirmishPlayers=9\n");
+        this.Start();
+
+        Assert.Equal("Eng", this.Get<ComboBox>("cmbLanguage").SelectedItem);
+        Assert.Equal(ProgramConstants.DEFAULT_DESTNET, this.Get<TextBox>("txtDestinationAddress").Text);
+        Assert.Equal(5, this.Get<NumericUpDown>("numSkirmishPlayers").Value);
+    }
+
+    [Fact]
     public void AConquerIniThatCantBeWrittenIsAWriteError()
     {
         if (Host.InRunner(this)) return;
