@@ -44,6 +44,9 @@ static class Host
         if (Environment.GetCommandLineArgs().Contains(Flag))
             return false;
 
+        // The runner keeps a connection to the X server open, so that it does not reset between
+        // two children and refuse the next one.
+        Assert.NotNull(Screen.PrimaryScreen);
         if (Directory.Exists(Folder + "conquer.ini"))
             Directory.Delete(Folder + "conquer.ini");
         foreach (string name in new[] { "conquer.ini", "ddraw.ini", "ddraw.dll", "cncnet.exe" }
