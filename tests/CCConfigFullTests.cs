@@ -259,28 +259,96 @@ public class CCConfigFullTests
     }
 
     [Fact]
-    public void VideoSettingsKeepTheOriginalAspectAndRefuseASmallCustomSize()
+    public void AStretched640x400OpensAsThe640x480PresetAndATallerOneAsACustomSize()
     {
         if (Host.InRunner(this)) return;
+        File.WriteAllText(Host.Folder + "conquer.ini", "[Video]\nWidth=640\nHeight=400\n");
+        File.WriteAllText(Host.Folder + "ddraw.ini", "[ddraw]\nwindowed=false\n[C&C95]\nwidth=640\nheight=480\n");
+        File.Copy(Host.Folder + "../../../../stubs/cnc-ddraw.dll", Host.Folder + "ddraw.dll");
+        this.Start();
+        Assert.True(this.Get<RadioButton>("rdb640x480").Checked);
+        Assert.True(this.Get<CheckBox>("chkOriginalAspect").Checked);
+
+        this.Apply();
+        Assert.Equal(new[] { 640, 400 }, new[] { "Width", "Height" }.Select(key => ConquerIni().GetIntValue("Video", key, 0)));
+        IniFile ddrawIni = new IniFile(Host.Folder + "ddraw.ini");
+        Assert.Equal(new[] { 640, 480 }, new[] { "width", "height" }.Select(key => ddrawIni.GetIntValue("C&C95", key, 0)));
+
+        File.WriteAllText(Host.Folder + "ddraw.ini", "[C&C95]\nwidth=640\nheight=800\n");
+        this.Start();
+        Assert.True(this.Get<RadioButton>("rdb640x400").Checked);
+        Assert.True(this.Get<CheckBox>("chkCustomSize").Checked);
+    }
+
+    [Fact]
+    public void VideoSettingsWithTheOriginalAspectAreSavedAndShownAgain()
+    {
+        if (Host.InRunner(this)) return;
+        Directory.CreateDirectory(Host.Folder + "Shaders");
+        File.WriteAllText(Host.Folder + "Shaders/Sharp.glsl", "");
         this.Start();
         this.Get<CheckBox>("chkUseCnCDDraw").Checked = true;
         this.Get<RadioButton>("rdb800x600").Checked = true;
         this.Get<CheckBox>("chkOriginalAspect").Checked = true;
+        this.Get<ComboBox>("cmbFilter").SelectedItem = "Sharp";
+        this.Get<CheckBox>("chkWindowed").Checked = true;
+        this.Get<CheckBox>("chkLimitFps").Checked = true;
         this.Get<RadioButton>("rdbDuplicate").Checked = true;
         this.Apply();
-        Assert.Equal(500, ConquerIni().GetIntValue("Video", "Height", 0));
+        Assert.Equal(new[] { 800, 500 }, new[] { "Width", "Height" }.Select(key => ConquerIni().GetIntValue("Video", key, 0)));
         Assert.Equal("d", ConquerIni().GetStringValue("Video", "VerticalVideoStretch", null));
-        Assert.Equal(600, new IniFile(Host.Folder + "ddraw.ini").GetIntValue("cnc95", "height", 0));
+        IniFile ddrawIni = new IniFile(Host.Folder + "ddraw.ini");
+        Assert.Equal(new[] { 800, 600, 800, 600 }, new[] { "C&C95", "cnc95" }.SelectMany(
+            section => new[] { ddrawIni.GetIntValue(section, "width", 0), ddrawIni.GetIntValue(section, "height", 0) }));
+        Assert.Equal(new[] { "true", "true", "Shaders" + Path.DirectorySeparatorChar + "Sharp.glsl", "120" },
+            new[] { "windowed", "mhack", "shader", "maxfps" }.Select(key => ddrawIni.GetStringValue("ddraw", key, null)));
 
         this.Start();
         Assert.True(this.Get<RadioButton>("rdb800x600").Checked);
-        Assert.True(this.Get<CheckBox>("chkOriginalAspect").Checked);
+        Assert.Equal("Sharp", this.Get<ComboBox>("cmbFilter").SelectedItem);
+        Assert.All(new[] { "chkOriginalAspect", "chkWindowed", "chkLimitFps" }, box => Assert.True(this.Get<CheckBox>(box).Checked));
         Assert.True(this.Get<RadioButton>("rdbDuplicate").Checked);
+    }
 
+    [Fact]
+    public void ACustomDDrawSizeIsSavedAndTheOriginalAspectIsOnlyFor4To3()
+    {
+        if (Host.InRunner(this)) return;
+        this.Start();
+        this.Get<CheckBox>("chkUseCnCDDraw").Checked = true;
+        this.Get<RadioButton>("rdb640x480").Checked = true;
+        this.Get<CheckBox>("chkOriginalAspect").Checked = true;
+        this.Get<RadioButton>("rdb640x400").Checked = true;
+        Assert.False(this.Get<CheckBox>("chkOriginalAspect").Checked);
+        Assert.False(this.Get<CheckBox>("chkOriginalAspect").Enabled);
+
+        this.Get<RadioButton>("rdb640x480").Checked = true;
+        Assert.True(this.Get<CheckBox>("chkOriginalAspect").Enabled);
+        this.Get<CheckBox>("chkCustomSize").Checked = true;
+        this.Get<TextBox>("txtCustomWidth").Text = "1280";
+        this.Get<TextBox>("txtCustomHeight").Text = "960";
+        this.Apply();
+        Assert.Equal(480, ConquerIni().GetIntValue("Video", "Height", 0));
+        IniFile ddrawIni = new IniFile(Host.Folder + "ddraw.ini");
+        Assert.Equal(new[] { 1280, 960 }, new[] { "width", "height" }.Select(key => ddrawIni.GetIntValue("C&C95", key, 0)));
+
+        this.Start();
+        Assert.True(this.Get<RadioButton>("rdb640x480").Checked);
+        Assert.True(this.Get<CheckBox>("chkCustomSize").Checked);
+        Assert.Equal(new[] { "1280", "960" }, new[] { "txtCustomWidth", "txtCustomHeight" }.Select(box => this.Get<TextBox>(box).Text));
+    }
+
+    [Fact]
+    public void OKWithACustomResolutionBelow640x400ShowsHelpAndSavesNothing()
+    {
+        if (Host.InRunner(this)) return;
+        this.Start();
         string saved = Host.Read("conquer.ini");
         this.Get<RadioButton>("rdbCustom").Checked = true;
-        this.Get<TextBox>("txtHeight").Text = "399";
-        Assert.Equal(1, Host.CloseDialogs(this.Apply));
+        this.Get<TextBox>("txtWidth").Text = "300";
+        this.Get<TextBox>("txtHeight").Text = "200";
+        Assert.Equal(1, Host.CloseDialogs(this.Get<Button>("btnOK").PerformClick));
+        Assert.Same(this.Get<TextBox>("txtWidth"), this.form.ActiveControl);
         Assert.Equal(saved, Host.Read("conquer.ini"));
     }
 

@@ -17,6 +17,8 @@ using Xunit;
 static class Host
 {
     private const string Flag = "--in-game-folder";
+    // A child that ends early through Environment.Exit(0) has not passed.
+    private const int Passed = 2;
     public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
     [STAThread]
@@ -26,7 +28,7 @@ static class Host
         try
         {
             type.GetMethod(args[2]).Invoke(Activator.CreateInstance(type), null);
-            return 0;
+            return Passed;
         }
         catch (TargetInvocationException e)
         {
@@ -49,6 +51,8 @@ static class Host
         Assert.NotNull(Screen.PrimaryScreen);
         if (Directory.Exists(Folder + "conquer.ini"))
             Directory.Delete(Folder + "conquer.ini");
+        if (Directory.Exists(Folder + "Shaders"))
+            Directory.Delete(Folder + "Shaders", true);
         foreach (string name in new[] { "conquer.ini", "ddraw.ini", "ddraw.dll", "cncnet.exe" }
             .Concat(Directory.GetFiles(Folder, "*.mix")).Concat(Directory.GetFiles(Folder, "*.lan")))
         {
@@ -65,7 +69,7 @@ static class Host
         {
             string error = process.StandardError.ReadToEnd();
             process.WaitForExit();
-            Assert.True(process.ExitCode == 0, error);
+            Assert.True(process.ExitCode == Passed, error);
         }
         return true;
     }

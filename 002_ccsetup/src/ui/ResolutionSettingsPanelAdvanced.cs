@@ -18,7 +18,7 @@ namespace ccsetup.ui
 		private Main mainForm;
 
 		private System.Windows.Forms.CheckBox chkOriginalAspect;
-		private System.Windows.Forms.Label lblCustomSize;
+		private System.Windows.Forms.CheckBox chkCustomSize;
 		private System.Windows.Forms.TextBox txtCustomWidth;
 		private System.Windows.Forms.Label lblX;
 		private System.Windows.Forms.TextBox txtCustomHeight;
@@ -43,16 +43,16 @@ namespace ccsetup.ui
 		}
 
 		/// <summary>
-		/// A wrapper size of 0 or of the game's own size leaves the custom size empty; the game's
+		/// A wrapper size of 0 or of the game's own size leaves the custom size off; the game's
 		/// height stretched by 6/5 (640x400 shown at 640x480) checks the original aspect.
 		/// </summary>
 		public void setOptions(int nativeWidth, int nativeHeight, int resWidth, int resHeight,
 			string ddrawFilter, bool windowed, bool mouseScaling, bool resizeVideo, int maxfps)
 		{
-			this.chkOriginalAspect.Checked = resWidth == nativeWidth && resHeight != nativeHeight
-				&& Math.Abs(nativeHeight * 6 / 5 - resHeight) <= 1;
+			this.chkOriginalAspect.Checked = resWidth == nativeWidth && Math.Abs(nativeHeight * 6 / 5 - resHeight) <= 1;
 			bool customSize = !this.chkOriginalAspect.Checked && resWidth != 0 && resHeight != 0
 				&& (resWidth != nativeWidth || resHeight != nativeHeight);
+			this.chkCustomSize.Checked = customSize;
 			this.txtCustomWidth.Text = customSize ? resWidth.ToString() : String.Empty;
 			this.txtCustomHeight.Text = customSize ? resHeight.ToString() : String.Empty;
 
@@ -75,14 +75,17 @@ namespace ccsetup.ui
 		}
 
 		/// <summary>
-		/// Shows the size that the game runs at with the original aspect; a custom height takes
-		/// the place of that option.
+		/// Shows the size that the game runs at with the original aspect. That option is offered
+		/// only for a 4:3 resolution and a custom height takes its place.
 		/// </summary>
 		public void ResetAspectStuff(int[] resolution)
 		{
 			this.chkOriginalAspect.Text = DomainController.Instance().getLanguageString("original_aspect",
 				new string[] { resolution[0].ToString(), (5 * resolution[1] / 6).ToString() });
-			this.chkOriginalAspect.Enabled = this.getCustomSize()[1] == 0;
+			bool fourToThree = resolution[0] * 3 == resolution[1] * 4;
+			if (!fourToThree)
+				this.chkOriginalAspect.Checked = false;
+			this.chkOriginalAspect.Enabled = fourToThree && this.getCustomSize()[1] == 0;
 		}
 
 		public string getDdrawFilter()
@@ -91,11 +94,14 @@ namespace ccsetup.ui
 		}
 
 		/// <summary>
-		/// The custom width and height; 0 where a box is empty or not a number.
+		/// The custom width and height; 0 while the custom size is off or where a box is empty or
+		/// not a number.
 		/// </summary>
 		public int[] getCustomSize()
 		{
 			int width, height;
+			if (!this.chkCustomSize.Checked)
+				return new int[] { 0, 0 };
 			if (!int.TryParse(this.txtCustomWidth.Text, out width))
 				width = 0;
 			if (!int.TryParse(this.txtCustomHeight.Text, out height))
@@ -128,8 +134,10 @@ namespace ccsetup.ui
 			return this.chkLimitFps.Checked;
 		}
 
-		private void txtCustomSize_TextChanged(object sender, EventArgs e)
+		private void customSize_Changed(object sender, EventArgs e)
 		{
+			this.txtCustomWidth.Enabled = this.chkCustomSize.Checked;
+			this.txtCustomHeight.Enabled = this.chkCustomSize.Checked;
 			if (this.mainForm != null)
 				this.mainForm.ResetAspectStuff(this.mainForm.getResolution());
 		}
@@ -137,7 +145,7 @@ namespace ccsetup.ui
 		private void InitializeComponent()
 		{
 			this.chkOriginalAspect = new System.Windows.Forms.CheckBox();
-			this.lblCustomSize = new System.Windows.Forms.Label();
+			this.chkCustomSize = new System.Windows.Forms.CheckBox();
 			this.txtCustomWidth = new System.Windows.Forms.TextBox();
 			this.lblX = new System.Windows.Forms.Label();
 			this.txtCustomHeight = new System.Windows.Forms.TextBox();
@@ -157,38 +165,41 @@ namespace ccsetup.ui
 			this.chkOriginalAspect.TabIndex = 0;
 			this.chkOriginalAspect.Text = "original_aspect";
 			// 
-			// lblCustomSize
+			// chkCustomSize
 			// 
-			this.lblCustomSize.AutoSize = true;
-			this.lblCustomSize.Location = new System.Drawing.Point(12, 36);
-			this.lblCustomSize.Name = "lblCustomSize";
-			this.lblCustomSize.TabIndex = 1;
-			this.lblCustomSize.Tag = "custom_size :";
-			this.lblCustomSize.Text = "custom_size :";
+			this.chkCustomSize.Location = new System.Drawing.Point(12, 34);
+			this.chkCustomSize.Name = "chkCustomSize";
+			this.chkCustomSize.Size = new System.Drawing.Size(185, 20);
+			this.chkCustomSize.TabIndex = 1;
+			this.chkCustomSize.Tag = "custom_size :";
+			this.chkCustomSize.Text = "custom_size :";
+			this.chkCustomSize.CheckedChanged += new System.EventHandler(this.customSize_Changed);
 			// 
 			// txtCustomWidth
 			// 
-			this.txtCustomWidth.Location = new System.Drawing.Point(200, 33);
+			this.txtCustomWidth.Location = new System.Drawing.Point(240, 33);
+			this.txtCustomWidth.Enabled = false;
 			this.txtCustomWidth.Name = "txtCustomWidth";
 			this.txtCustomWidth.Size = new System.Drawing.Size(50, 20);
 			this.txtCustomWidth.TabIndex = 2;
-			this.txtCustomWidth.TextChanged += new System.EventHandler(this.txtCustomSize_TextChanged);
+			this.txtCustomWidth.TextChanged += new System.EventHandler(this.customSize_Changed);
 			// 
 			// lblX
 			// 
 			this.lblX.AutoSize = true;
-			this.lblX.Location = new System.Drawing.Point(255, 36);
+			this.lblX.Location = new System.Drawing.Point(293, 36);
 			this.lblX.Name = "lblX";
 			this.lblX.TabIndex = 3;
 			this.lblX.Text = "x";
 			// 
 			// txtCustomHeight
 			// 
-			this.txtCustomHeight.Location = new System.Drawing.Point(270, 33);
+			this.txtCustomHeight.Location = new System.Drawing.Point(308, 33);
+			this.txtCustomHeight.Enabled = false;
 			this.txtCustomHeight.Name = "txtCustomHeight";
 			this.txtCustomHeight.Size = new System.Drawing.Size(50, 20);
 			this.txtCustomHeight.TabIndex = 4;
-			this.txtCustomHeight.TextChanged += new System.EventHandler(this.txtCustomSize_TextChanged);
+			this.txtCustomHeight.TextChanged += new System.EventHandler(this.customSize_Changed);
 			// 
 			// lblFilter
 			// 
@@ -202,7 +213,7 @@ namespace ccsetup.ui
 			// cmbFilter
 			// 
 			this.cmbFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbFilter.Location = new System.Drawing.Point(200, 61);
+			this.cmbFilter.Location = new System.Drawing.Point(240, 61);
 			this.cmbFilter.Name = "cmbFilter";
 			this.cmbFilter.Size = new System.Drawing.Size(150, 21);
 			this.cmbFilter.TabIndex = 6;
@@ -227,7 +238,7 @@ namespace ccsetup.ui
 			// 
 			// chkResizeVideo
 			// 
-			this.chkResizeVideo.Location = new System.Drawing.Point(230, 92);
+			this.chkResizeVideo.Location = new System.Drawing.Point(240, 92);
 			this.chkResizeVideo.Name = "chkResizeVideo";
 			this.chkResizeVideo.Size = new System.Drawing.Size(210, 20);
 			this.chkResizeVideo.TabIndex = 9;
@@ -236,7 +247,7 @@ namespace ccsetup.ui
 			// 
 			// chkLimitFps
 			// 
-			this.chkLimitFps.Location = new System.Drawing.Point(230, 116);
+			this.chkLimitFps.Location = new System.Drawing.Point(240, 116);
 			this.chkLimitFps.Name = "chkLimitFps";
 			this.chkLimitFps.Size = new System.Drawing.Size(210, 20);
 			this.chkLimitFps.TabIndex = 10;
@@ -246,7 +257,7 @@ namespace ccsetup.ui
 			// ResolutionSettingsPanelAdvanced
 			// 
 			this.Controls.Add(this.chkOriginalAspect);
-			this.Controls.Add(this.lblCustomSize);
+			this.Controls.Add(this.chkCustomSize);
 			this.Controls.Add(this.txtCustomWidth);
 			this.Controls.Add(this.lblX);
 			this.Controls.Add(this.txtCustomHeight);
