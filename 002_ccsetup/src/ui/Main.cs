@@ -174,7 +174,7 @@ namespace ccsetup.ui
 			}
 
 			// calculate whether the custom resolution matches one of the presets to adjust interpolation
-			bool allowVideoInterpolate = chkUseCnCDDraw.Checked && (nativeWidth == resWidth && Math.Abs(nativeHeight * 6 / 5 - resHeight) <= 1);
+			bool allowVideoInterpolate = chkUseCnCDDraw.Checked && ResolutionSettingsPanelAdvanced.isStretched(nativeWidth, nativeHeight, resWidth, resHeight);
 
 			// A stretched 640x400 is shown under the 640x480 preset, so this preset is picked only
 			// when no stretch applies.

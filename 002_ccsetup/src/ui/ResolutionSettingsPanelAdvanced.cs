@@ -49,7 +49,7 @@ namespace ccsetup.ui
 		public void setOptions(int nativeWidth, int nativeHeight, int resWidth, int resHeight,
 			string ddrawFilter, bool windowed, bool mouseScaling, bool resizeVideo, int maxfps)
 		{
-			this.chkOriginalAspect.Checked = resWidth == nativeWidth && Math.Abs(nativeHeight * 6 / 5 - resHeight) <= 1;
+			this.chkOriginalAspect.Checked = isStretched(nativeWidth, nativeHeight, resWidth, resHeight);
 			bool customSize = !this.chkOriginalAspect.Checked && resWidth != 0 && resHeight != 0
 				&& (resWidth != nativeWidth || resHeight != nativeHeight);
 			this.chkCustomSize.Checked = customSize;
@@ -72,6 +72,14 @@ namespace ccsetup.ui
 			this.chkMouseScaling.Checked = mouseScaling;
 			this.chkResizeVideo.Checked = resizeVideo;
 			this.chkLimitFps.Checked = maxfps != 0;
+		}
+
+		/// <summary>
+		/// Whether the ddraw size is the game size with the height stretched by 6/5.
+		/// </summary>
+		public static bool isStretched(int nativeWidth, int nativeHeight, int resWidth, int resHeight)
+		{
+			return resWidth == nativeWidth && Math.Abs(nativeHeight * 6 / 5 - resHeight) <= 1;
 		}
 
 		/// <summary>
