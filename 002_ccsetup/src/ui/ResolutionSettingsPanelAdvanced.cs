@@ -44,7 +44,8 @@ namespace ccsetup.ui
 
 		/// <summary>
 		/// A wrapper size of 0 or of the game's own size leaves the custom size off; the game's
-		/// height stretched by 6/5 (640x400 shown at 640x480) checks the original aspect.
+		/// height stretched by 6/5 (640x400 shown at 640x480) checks the original aspect, where the
+		/// resolution that Main shows is 4:3.
 		/// </summary>
 		public void setOptions(int nativeWidth, int nativeHeight, int resWidth, int resHeight,
 			string ddrawFilter, bool windowed, bool mouseScaling, bool resizeVideo, int maxfps)
@@ -55,6 +56,8 @@ namespace ccsetup.ui
 			this.chkCustomSize.Checked = customSize;
 			this.txtCustomWidth.Text = customSize ? resWidth.ToString() : String.Empty;
 			this.txtCustomHeight.Text = customSize ? resHeight.ToString() : String.Empty;
+			if (this.mainForm != null)
+				this.ResetAspectStuff(this.mainForm.getResolution());
 
 			this.cmbFilter.Items.Clear();
 			this.cmbFilter.Items.Add(NEAREST_NEIGHBOR);
@@ -150,6 +153,16 @@ namespace ccsetup.ui
 				this.mainForm.ResetAspectStuff(this.mainForm.getResolution());
 		}
 
+		private void ResolutionSettingsPanelAdvanced_Resize(object sender, EventArgs e)
+		{
+			// The right column starts just after the middle, where Main keeps the separator bar, as
+			// the columns above it do.
+			int offset = this.Width / 2 + 10 - this.cmbFilter.Left;
+			foreach (Control control in new Control[] { this.txtCustomWidth, this.lblX, this.txtCustomHeight,
+				this.cmbFilter, this.chkResizeVideo, this.chkLimitFps })
+				control.Left += offset;
+		}
+
 		private void InitializeComponent()
 		{
 			this.chkOriginalAspect = new System.Windows.Forms.CheckBox();
@@ -167,15 +180,15 @@ namespace ccsetup.ui
 			// 
 			// chkOriginalAspect
 			// 
-			this.chkOriginalAspect.Location = new System.Drawing.Point(12, 6);
+			this.chkOriginalAspect.Location = new System.Drawing.Point(12, 4);
 			this.chkOriginalAspect.Name = "chkOriginalAspect";
-			this.chkOriginalAspect.Size = new System.Drawing.Size(436, 20);
+			this.chkOriginalAspect.Size = new System.Drawing.Size(210, 30);
 			this.chkOriginalAspect.TabIndex = 0;
 			this.chkOriginalAspect.Text = "original_aspect";
 			// 
 			// chkCustomSize
 			// 
-			this.chkCustomSize.Location = new System.Drawing.Point(12, 34);
+			this.chkCustomSize.Location = new System.Drawing.Point(12, 42);
 			this.chkCustomSize.Name = "chkCustomSize";
 			this.chkCustomSize.Size = new System.Drawing.Size(185, 20);
 			this.chkCustomSize.TabIndex = 1;
@@ -185,7 +198,7 @@ namespace ccsetup.ui
 			// 
 			// txtCustomWidth
 			// 
-			this.txtCustomWidth.Location = new System.Drawing.Point(240, 33);
+			this.txtCustomWidth.Location = new System.Drawing.Point(240, 41);
 			this.txtCustomWidth.Enabled = false;
 			this.txtCustomWidth.Name = "txtCustomWidth";
 			this.txtCustomWidth.Size = new System.Drawing.Size(50, 20);
@@ -195,14 +208,14 @@ namespace ccsetup.ui
 			// lblX
 			// 
 			this.lblX.AutoSize = true;
-			this.lblX.Location = new System.Drawing.Point(293, 36);
+			this.lblX.Location = new System.Drawing.Point(293, 44);
 			this.lblX.Name = "lblX";
 			this.lblX.TabIndex = 3;
 			this.lblX.Text = "x";
 			// 
 			// txtCustomHeight
 			// 
-			this.txtCustomHeight.Location = new System.Drawing.Point(308, 33);
+			this.txtCustomHeight.Location = new System.Drawing.Point(308, 41);
 			this.txtCustomHeight.Enabled = false;
 			this.txtCustomHeight.Name = "txtCustomHeight";
 			this.txtCustomHeight.Size = new System.Drawing.Size(50, 20);
@@ -212,7 +225,7 @@ namespace ccsetup.ui
 			// lblFilter
 			// 
 			this.lblFilter.AutoSize = true;
-			this.lblFilter.Location = new System.Drawing.Point(12, 64);
+			this.lblFilter.Location = new System.Drawing.Point(12, 72);
 			this.lblFilter.Name = "lblFilter";
 			this.lblFilter.TabIndex = 5;
 			this.lblFilter.Tag = "scaling_filter :";
@@ -221,14 +234,14 @@ namespace ccsetup.ui
 			// cmbFilter
 			// 
 			this.cmbFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbFilter.Location = new System.Drawing.Point(240, 61);
+			this.cmbFilter.Location = new System.Drawing.Point(240, 69);
 			this.cmbFilter.Name = "cmbFilter";
 			this.cmbFilter.Size = new System.Drawing.Size(150, 21);
 			this.cmbFilter.TabIndex = 6;
 			// 
 			// chkWindowed
 			// 
-			this.chkWindowed.Location = new System.Drawing.Point(12, 92);
+			this.chkWindowed.Location = new System.Drawing.Point(12, 100);
 			this.chkWindowed.Name = "chkWindowed";
 			this.chkWindowed.Size = new System.Drawing.Size(210, 20);
 			this.chkWindowed.TabIndex = 7;
@@ -237,7 +250,7 @@ namespace ccsetup.ui
 			// 
 			// chkMouseScaling
 			// 
-			this.chkMouseScaling.Location = new System.Drawing.Point(12, 116);
+			this.chkMouseScaling.Location = new System.Drawing.Point(12, 124);
 			this.chkMouseScaling.Name = "chkMouseScaling";
 			this.chkMouseScaling.Size = new System.Drawing.Size(210, 20);
 			this.chkMouseScaling.TabIndex = 8;
@@ -246,7 +259,7 @@ namespace ccsetup.ui
 			// 
 			// chkResizeVideo
 			// 
-			this.chkResizeVideo.Location = new System.Drawing.Point(240, 92);
+			this.chkResizeVideo.Location = new System.Drawing.Point(240, 100);
 			this.chkResizeVideo.Name = "chkResizeVideo";
 			this.chkResizeVideo.Size = new System.Drawing.Size(210, 20);
 			this.chkResizeVideo.TabIndex = 9;
@@ -255,7 +268,7 @@ namespace ccsetup.ui
 			// 
 			// chkLimitFps
 			// 
-			this.chkLimitFps.Location = new System.Drawing.Point(240, 116);
+			this.chkLimitFps.Location = new System.Drawing.Point(240, 124);
 			this.chkLimitFps.Name = "chkLimitFps";
 			this.chkLimitFps.Size = new System.Drawing.Size(210, 20);
 			this.chkLimitFps.TabIndex = 10;
@@ -277,6 +290,7 @@ namespace ccsetup.ui
 			this.Controls.Add(this.chkLimitFps);
 			this.Name = "ResolutionSettingsPanelAdvanced";
 			this.Size = new System.Drawing.Size(460, 186);
+			this.Resize += new System.EventHandler(this.ResolutionSettingsPanelAdvanced_Resize);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
