@@ -200,9 +200,12 @@ public class CCConfigFullTests
     {
         if (Host.InRunner(this)) return;
         this.Start();
+        this.Apply();
         this.Get<TabControl>("tabControl").SelectedTab = this.Get<TabPage>("tabPageMultiplayer");
+        this.Apply();
         Assert.True(this.Get<Label>("lblCnCNetNotFound").Visible);
         Assert.False(this.Get<Button>("btnCnCNetLaunchSetup").Visible);
+        Assert.True(this.Get<LinkLabel>("lnkCnCNetInfo").Top >= this.Get<Label>("lblCnCNetNotFound").Bottom);
 
         File.Copy(Host.Folder + "CCConfigFull.exe", Host.Folder + "cncnet.exe");
         this.Start();
@@ -278,6 +281,30 @@ public class CCConfigFullTests
         this.Start();
         Assert.True(this.Get<RadioButton>("rdb640x400").Checked);
         Assert.True(this.Get<CheckBox>("chkCustomSize").Checked);
+    }
+
+    [Fact]
+    public void CnCDDrawOn640x400KeepsTheGameSizeAndThePanelOffTheSeparatorBar()
+    {
+        if (Host.InRunner(this)) return;
+        this.Start();
+        this.Get<CheckBox>("chkUseCnCDDraw").Checked = true;
+        Assert.False(this.Get<CheckBox>("chkOriginalAspect").Checked);
+        Assert.False(this.Get<CheckBox>("chkOriginalAspect").Enabled);
+        this.Apply();
+        Assert.Equal(new[] { 640, 400 }, new[] { "Width", "Height" }.Select(key => ConquerIni().GetIntValue("Video", key, 0)));
+        IniFile ddrawIni = new IniFile(Host.Folder + "ddraw.ini");
+        Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { "C&C95", "cnc95" }.SelectMany(
+            section => new[] { ddrawIni.GetIntValue(section, "width", -1), ddrawIni.GetIntValue(section, "height", -1) }));
+
+        Control panel = this.Get<ResolutionSettingsPanelAdvanced>("resolutionSettingsPanelAdvanced");
+        Label bar = this.Get<Label>("lblSeparatorBar");
+        foreach (int width in new[] { 0, 200 })
+        {
+            this.form.Width += width;
+            Assert.All(panel.Controls.Cast<Control>(), control =>
+                Assert.True(panel.Left + control.Right < bar.Left || panel.Left + control.Left > bar.Right, control.Name));
+        }
     }
 
     [Fact]

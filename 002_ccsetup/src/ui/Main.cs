@@ -367,9 +367,9 @@ namespace ccsetup.ui
 			
 			this.numSkirmishPlayers.Value = this.domainController.getSkirmishPlayers();
 
-			// The guard on Visible makes this move happen only once. Reloading after Apply would
-			// otherwise shift the link again.
-			if (!domainController.isCnCNetFound() && !lblCnCNetNotFound.Visible)
+			// The link moves onto the setup button's place only once. Reloading after Apply would
+			// otherwise shift it again, onto the label.
+			if (!domainController.isCnCNetFound() && lnkCnCNetInfo.Location != btnCnCNetLaunchSetup.Location)
 			{
 				lblCnCNetNotFound.Visible = true;
 				lblCnCNetNotFound.Location = lnkCnCNetInfo.Location;
