@@ -192,6 +192,11 @@ namespace CnCConfigTools
                 // otherwise.
                 resolutions.AddRange(ScreenResolutionOperations.getScreenResolutions(640, 400, 32, Program.OldHardware ? 1280 : 3000, Program.OldHardware ? 768 : 3000));
             }
+            catch (Exception)
+            {
+                // A failed enumeration leaves the list to the lines below, so the stored size is
+                // still shown and kept.
+            }
             finally
             {
                 // Runs even if enumeration throws: 1366x768 is dropped, and 640x400 is put first
