@@ -128,11 +128,11 @@ namespace CnCConfigTools
 
         private void LoadSettings()
         {
-            long ddrawDdllSize = File.Exists(this.DDrawDllPath) ? new FileInfo(this.DDrawDllPath).Length : 0;
+            long ddrawDllSize = File.Exists(this.DDrawDllPath) ? new FileInfo(this.DDrawDllPath).Length : 0;
 
             // DDrawCompat is recognised only by the installed ddraw.dll having the same byte
             // length as the embedded copy; a missing file counts as length 0.
-            if (ddrawDdllSize == this.DDrawCompatRenderer.Data.Length)
+            if (ddrawDllSize == this.DDrawCompatRenderer.Data.Length)
             {
                 this.RendererComboBox.SelectedItem = this.DDrawCompatRenderer.Name;
             }

@@ -504,7 +504,7 @@ namespace ccsetup.domain
             return conquer_ini.getBoolValue("Options", "SafeScrolling", false, out found);
         }
 
-        public bool getDeathAnnouce()
+        public bool getDeathAnnounce()
         {
             bool found;
             return conquer_ini.getBoolValue("Options", "DeathAnnounce", false, out found);

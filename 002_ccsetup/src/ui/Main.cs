@@ -114,7 +114,7 @@ namespace ccsetup.ui
 
 		#endregion delegates
 
-		#region CTCTOR
+		#region constructor
 
 		/// <summary>
 		/// Constructs the Main UI.
@@ -129,7 +129,7 @@ namespace ccsetup.ui
 			this.domainController.setUI(this);
 		}
 
-		#endregion CTCTOR
+		#endregion constructor
 
 		#region startup
 		private void main_Load(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace ccsetup.ui
 			this.domainController.startupcheck();
 			LoadResolutionTab();
 			LoadGameSettingsTab();
-			LoadTabForForWhinyBitches();
+			LoadTabForWhinyBitches();
 			LoadMultiplayerTab();
 			LoadHotkeyTab();
 			// This runs after every tab is loaded, so the aspect state matches the resolution
@@ -333,11 +333,11 @@ namespace ccsetup.ui
 			}
 		}
 
-		private void LoadTabForForWhinyBitches()
+		private void LoadTabForWhinyBitches()
 		{
 			this.loading = true;
 
-			chkDeathAnnounce.Checked = domainController.getDeathAnnouce();
+			chkDeathAnnounce.Checked = domainController.getDeathAnnounce();
 			chkDisableGrenadeSound.Checked = domainController.getGrenadeSoundDisabled();
 			chkRemixScores.Checked = domainController.getRemixScores();
 			chkMultiplayMusic.Checked = domainController.getMultiplayMusic();
@@ -592,7 +592,7 @@ namespace ccsetup.ui
 			{
 				this.LoadResolutionTab();
 				this.LoadGameSettingsTab();
-				this.LoadTabForForWhinyBitches();
+				this.LoadTabForWhinyBitches();
 				this.LoadMultiplayerTab();
 			}
 
