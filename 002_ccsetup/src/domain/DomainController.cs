@@ -371,10 +371,10 @@ namespace ccsetup.domain
             if (isDDrawLoaded())
             {
                 bool found;
-                return ddraw_ini.getIntValue("C&C95", "width", 640, out found);
+                return ddraw_ini.getIntValue("C&C95", "width", ProgramConstants.LORES_X, out found);
             }
 
-            return 640;
+            return ProgramConstants.LORES_X;
         }
 
         public int getDdrawHeight()
@@ -382,10 +382,10 @@ namespace ccsetup.domain
             if (isDDrawLoaded())
             {
                 bool found;
-                return ddraw_ini.getIntValue("C&C95", "height", 480, out found);
+                return ddraw_ini.getIntValue("C&C95", "height", ProgramConstants.LORES_Y, out found);
             }
 
-            return 400;
+            return ProgramConstants.LORES_Y_CNCASPECT;
         }
 
         /// <summary>

@@ -447,7 +447,7 @@ namespace ccsetup.ui
 		{
 			String message = Convert.ToString(((object[])o)[0]);
 			MessageBoxIcon icon = (MessageBoxIcon)((object[])o)[1];
-			MessageBox.Show(this, Convert.ToString(message), this.Text, MessageBoxButtons.OK, icon);
+			MessageBox.Show(this, message, this.Text, MessageBoxButtons.OK, icon);
 		}
 
 		private bool showQuestionMessageBox(string message, bool okcancel)
@@ -552,17 +552,17 @@ namespace ccsetup.ui
 				catch
 				{
 				}
-				if (width < 640 || height < 400)
+				if (width < ProgramConstants.LORES_X || height < ProgramConstants.LORES_Y_CNCASPECT)
 				{
 					this.showMessage(domainController.getLanguageString("custom_res_help"), MessageBoxIcon.Exclamation);
 					this.tabControl.SelectedTab = this.tabPageResolution;
 					// Focus goes to the first field that is too small, checking width before
 					// height.
-					if (width < 640)
+					if (width < ProgramConstants.LORES_X)
 					{
 						this.txtWidth.Select();
 					}
-					else if (height < 400)
+					else if (height < ProgramConstants.LORES_Y_CNCASPECT)
 					{
 						this.txtHeight.Select();
 					}
@@ -906,8 +906,8 @@ namespace ccsetup.ui
 			this.resolutionSettingsPanelAdvanced.ResetAspectStuff(this.getResolution());
 			if (this.rdbCustom.Checked)
 			{
-				this.txtWidth.Text = (640).ToString();
-				this.txtHeight.Text = (400).ToString();
+				this.txtWidth.Text = "640";
+				this.txtHeight.Text = "400";
 			}
 		}
 
@@ -916,8 +916,8 @@ namespace ccsetup.ui
 			this.resolutionSettingsPanelAdvanced.ResetAspectStuff(this.getResolution());
 			if (this.rdbCustom.Checked)
 			{
-				this.txtWidth.Text = (640).ToString();
-				this.txtHeight.Text = (480).ToString();
+				this.txtWidth.Text = "640";
+				this.txtHeight.Text = "480";
 			}
 		}
 
@@ -926,8 +926,8 @@ namespace ccsetup.ui
 			this.resolutionSettingsPanelAdvanced.ResetAspectStuff(this.getResolution());
 			if (this.rdbCustom.Checked)
 			{
-				this.txtWidth.Text = (800).ToString();
-				this.txtHeight.Text = (600).ToString();
+				this.txtWidth.Text = "800";
+				this.txtHeight.Text = "600";
 			}
 		}
 
@@ -936,8 +936,8 @@ namespace ccsetup.ui
 			this.resolutionSettingsPanelAdvanced.ResetAspectStuff(this.getResolution());
 			if (this.rdbCustom.Checked)
 			{
-				this.txtWidth.Text = (1024).ToString();
-				this.txtHeight.Text = (768).ToString();
+				this.txtWidth.Text = "1024";
+				this.txtHeight.Text = "768";
 			}
 		}
 
